@@ -66,7 +66,7 @@ namespace Certificado_Global
             oWord = new Word.Application();
             oWord.Visible = true;
 
-            // The third argument of Documents.Open is ConfirmConversions.
+            // The third argument of Documents.Open is ReadOnly.
             object b = true;
             object pat = System.Environment.CurrentDirectory + @"\Certificado_Global.docx";
             oDoc = oWord.Documents.Open(ref pat, ref oMissing, ref b, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
@@ -241,7 +241,7 @@ namespace Certificado_Global
                                         else
                                         {
                                             if (m == 9)
-                                                return "Sepiembre";
+                                                return "Septiembre";
                                             else
                                             {
                                                 if (m == 10)

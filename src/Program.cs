@@ -13,9 +13,9 @@ namespace Certificado_Global
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // Starts the form with a fixed connection string and fixed student, generation, career
+            // Starts the form with the escolarConnectionString setting and fixed student, generation, career
             // and study-plan keys. The form does all the work in Load and then closes itself.
-            Application.Run(new FormCertificado_Global("Data Source=203.0.113.80;Initial Catalog=escolar;Integrated Security=True", 159509, 2009, "021", 2006));
+            Application.Run(new FormCertificado_Global(Properties.Settings.Default.escolarConnectionString, 159509, 2009, "021", 2006));
         }
     }
 }
