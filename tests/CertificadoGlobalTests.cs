@@ -22,7 +22,6 @@ namespace Certificado_Global.Tests
 
         static CertificadoGlobalTests()
         {
-            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Ejecuta(Servidor, "DROP DATABASE IF EXISTS escolar_pruebas");
             Ejecuta(Servidor, "CREATE DATABASE escolar_pruebas");
