@@ -79,25 +79,25 @@ namespace Certificado_Global
         private void llenaConstancia()
         {
             Word.Table t = oDoc.Tables[1];
-            System.Data.DataTable edaatos = datosAlumnoTableAdapter.GetData(CLAVE_UNICA, GENERACION, CLAVE_CARRERA, CLAVE_PLAN_ESTUDIOS);
+            System.Data.DataTable datos = datosAlumnoTableAdapter.GetData(CLAVE_UNICA, GENERACION, CLAVE_CARRERA, CLAVE_PLAN_ESTUDIOS);
             System.Data.DataTable fac = facultadTableAdapter.GetData();
             System.Data.DataTable cics = ciclosAlumnoTableAdapter.GetData(CLAVE_UNICA, GENERACION, CLAVE_CARRERA, CLAVE_PLAN_ESTUDIOS);
             System.Data.DataTable autoridades = autoridadesTableAdapter.GetData(DateTime.Now.Date);
             // Fills the table only with exactly one student row, one faculty row, at least two
             // school cycles and exactly two officials. Any other count blanks every field instead.
-            if (edaatos.Rows.Count == 1 && fac.Rows.Count == 1 && cics.Rows.Count > 1 && autoridades.Rows.Count == 2)
+            if (datos.Rows.Count == 1 && fac.Rows.Count == 1 && cics.Rows.Count > 1 && autoridades.Rows.Count == 2)
             {
 
-                t.Cell(1, 2).Range.Text = edaatos.Rows[0]["nombre_alumno"].ToString().Trim().ToUpper();
+                t.Cell(1, 2).Range.Text = datos.Rows[0]["nombre_alumno"].ToString().Trim().ToUpper();
                 t.Cell(2, 2).Range.Text = CLAVE_UNICA.ToString().Trim().ToUpper();
-                t.Cell(2, 4).Range.Text = edaatos.Rows[0]["curp"].ToString().Trim().ToUpper();
+                t.Cell(2, 4).Range.Text = datos.Rows[0]["curp"].ToString().Trim().ToUpper();
                 // Any value other than "M" uses the feminine title, including an empty or missing
                 // value.
-                t.Cell(3, 2).Range.Text = edaatos.Rows[0]["sexo"].ToString().Trim() == "M" ? edaatos.Rows[0]["titulo_masculino"].ToString().Trim().ToUpper() : edaatos.Rows[0]["titulo_femenino"].ToString().Trim().ToUpper();
-                t.Cell(6, 2).Range.Text = edaatos.Rows[0]["preparatoria"].ToString().Trim().ToUpper() + "\r\n" + edaatos.Rows[0]["plantel_campus"].ToString().Trim().ToUpper();
+                t.Cell(3, 2).Range.Text = datos.Rows[0]["sexo"].ToString().Trim() == "M" ? datos.Rows[0]["titulo_masculino"].ToString().Trim().ToUpper() : datos.Rows[0]["titulo_femenino"].ToString().Trim().ToUpper();
+                t.Cell(6, 2).Range.Text = datos.Rows[0]["preparatoria"].ToString().Trim().ToUpper() + "\r\n" + datos.Rows[0]["plantel_campus"].ToString().Trim().ToUpper();
 
-                string prepa_ini_fin = edaatos.Rows[0]["prepa_ciclo_inicio"].ToString().Trim().ToUpper();
-                string prepa_fin_fin = edaatos.Rows[0]["prepa_ciclo_final"].ToString().Trim().ToUpper();
+                string prepa_ini_fin = datos.Rows[0]["prepa_ciclo_inicio"].ToString().Trim().ToUpper();
+                string prepa_fin_fin = datos.Rows[0]["prepa_ciclo_final"].ToString().Trim().ToUpper();
                 string prepa_ini_fin_f = " ";
                 // Builds "start year - end year" from two cycle keys, for example "2003-2004" and
                 // "2005-2006" give "2003 - 2006". A value without a dash makes Split(...)[1]
@@ -118,9 +118,9 @@ namespace Certificado_Global
 
 
 
-                t.Cell(8, 2).Range.Text = edaatos.Rows[0]["estado_prepa"].ToString().Trim().ToUpper();
+                t.Cell(8, 2).Range.Text = datos.Rows[0]["estado_prepa"].ToString().Trim().ToUpper();
                 t.Cell(11, 2).Range.Text = fac.Rows[0]["nombre"].ToString().ToUpper();
-                t.Cell(12, 2).Range.Text = edaatos.Rows[0]["carrera"].ToString().Trim().ToUpper();
+                t.Cell(12, 2).Range.Text = datos.Rows[0]["carrera"].ToString().Trim().ToUpper();
                 // Uses the first and last cycle rows in the order the adapter returns them, so
                 // that query must sort oldest first. There is no try here, so a cycle key without
                 // a dash throws out of the method.
@@ -133,7 +133,7 @@ namespace Certificado_Global
 
 
                 // Empty when the exam date is missing or cannot be parsed.
-                t.Cell(14, 2).Range.Text = formateaFecha(edaatos.Rows[0]["fecha_examen_profesional"].ToString());
+                t.Cell(14, 2).Range.Text = formateaFecha(datos.Rows[0]["fecha_examen_profesional"].ToString());
 
                 // The issue date is today's date on this machine.
                 t.Cell(16, 2).Range.Text = DateTime.Now.Day.ToString().Trim().ToUpper();
