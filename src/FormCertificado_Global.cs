@@ -96,17 +96,17 @@ namespace Certificado_Global
                 t.Cell(3, 2).Range.Text = datos.Rows[0]["sexo"].ToString().Trim() == "M" ? datos.Rows[0]["titulo_masculino"].ToString().Trim().ToUpper() : datos.Rows[0]["titulo_femenino"].ToString().Trim().ToUpper();
                 t.Cell(6, 2).Range.Text = datos.Rows[0]["preparatoria"].ToString().Trim().ToUpper() + "\r\n" + datos.Rows[0]["plantel_campus"].ToString().Trim().ToUpper();
 
-                string prepa_ini_fin = datos.Rows[0]["prepa_ciclo_inicio"].ToString().Trim().ToUpper();
-                string prepa_fin_fin = datos.Rows[0]["prepa_ciclo_final"].ToString().Trim().ToUpper();
+                string prepa_ini = datos.Rows[0]["prepa_ciclo_inicio"].ToString().Trim().ToUpper();
+                string prepa_fin = datos.Rows[0]["prepa_ciclo_final"].ToString().Trim().ToUpper();
                 string prepa_ini_fin_f = " ";
                 // Builds "start year - end year" from two cycle keys, for example "2003-2004" and
                 // "2005-2006" give "2003 - 2006". A value without a dash makes Split(...)[1]
                 // throw, and the cell is left as a single space.
-                if (prepa_ini_fin != "" && prepa_fin_fin != "")
+                if (prepa_ini != "" && prepa_fin != "")
                 {
                     try
                     {
-                        prepa_ini_fin_f = prepa_ini_fin.Split('-')[0] + " - " + prepa_fin_fin.Split('-')[1];
+                        prepa_ini_fin_f = prepa_ini.Split('-')[0] + " - " + prepa_fin.Split('-')[1];
                     }
                     catch
                     {
