@@ -62,14 +62,13 @@ namespace Certificado_Global
         /// </summary>
         private void cargaPlantilla()
         {
-            Word._Application oWord = null;
-            oWord = new Word.Application();
+            Word._Application oWord = new Word.Application();
             oWord.Visible = true;
 
             // The third argument of Documents.Open is ReadOnly.
-            object b = true;
-            object pat = System.Environment.CurrentDirectory + @"\Certificado_Global.docx";
-            oDoc = oWord.Documents.Open(ref pat, ref oMissing, ref b, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+            object readOnly = true;
+            object path = System.Environment.CurrentDirectory + @"\Certificado_Global.docx";
+            oDoc = oWord.Documents.Open(ref path, ref oMissing, ref readOnly, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing, ref oMissing);
         }
 
         /// <summary>
